@@ -13,17 +13,14 @@ using Eco.Gameplay.Blocks;
 using Eco.Gameplay.Property;
 using Eco.Gameplay.Pipes.LiquidComponents;
 using Eco.Gameplay.Pipes.Gases;
-using Eco.Gameplay.Skills;
 using Eco.Shared.Localization;
 using Eco.Gameplay.Objects;
 using Eco.Shared.Math;
 using Eco.World.Blocks;
-using Eco.Gameplay.Blocks;
 using Eco.Gameplay.Components;
 using Eco.Mods.TechTree;
 using Eco.Gameplay.Systems.TextLinks;
 using Eco.Shared.Serialization;
-using Eco.Shared.Utils;
 
 namespace Eco.Mods.TechTree
 {
