@@ -10,17 +10,16 @@ namespace Eco.Mods.TechTree
     using Eco.World.Blocks;
 
     /// <summary>
-    /// Crafting this lamp needs level 4 in paper milling, the same level as the other lamp and the
-    /// simple screen.
+    /// Crafting this lamp needs level 4 in paper milling, the same level as the other lamps but the
+    /// simple one, and the simple screen.
     /// </summary>
     [RequiresSkill(typeof(PaperMillingSkill), 4)]
     public class PaperLamp05Recipe : RecipeFamily
     {
         public PaperLamp05Recipe()
         {
-            // One recipe yields one lamp. Every ingredient except none here scales with paper
-            // milling and the lavish resources talent, so the listed counts are the unreduced
-            // amounts.
+            // One recipe yields one lamp. Every ingredient here scales with paper milling and the
+            // lavish resources talent, so the listed counts are the unreduced amounts.
             this.Recipes = new List<Recipe> { new Recipe(
                   "Purple Spherical Paper Lamp",
                   Localizer.DoStr("Purple Spherical Paper Lamp"),
